@@ -40,25 +40,34 @@ public class OptionsTests
         finally { CultureInfo.CurrentUICulture = ui; CultureInfo.CurrentCulture = formats; }
     }
 
-    [Fact]
-    public void StartOpensOptionsInTheUsersLanguage()
+    // Runs the start in French and returns the form it opened with the texts of its buttons.
+    static Tuple<Form, string> Start(params string[] args)
     {
         Form opened = null;
-        string cancelText = null;
+        string buttons = null;
         EventHandler idle = (sender, e) =>
         {
             if (opened == null && Application.OpenForms.Count > 0)
             {
                 opened = Application.OpenForms[0];
-                cancelText = Find<Button>(opened, "buttonCancel").Text;
+                buttons = string.Join(",", opened.Controls.OfType<Button>().Select(button => button.Text));
                 opened.Close();
             }
         };
         Application.Idle += idle;
-        try { WithCulture("fr-FR", () => Program.Main(new string[0])); }
+        try { WithCulture("fr-FR", () => Program.Main(args)); }
         finally { Application.Idle -= idle; }
-        Assert.IsType<Options>(opened);
-        Assert.Equal("Annuler", cancelText);
+        return Tuple.Create(opened, buttons);
+    }
+
+    [Fact]
+    public void StartOpensOptionsOrHelpInTheUsersLanguage()
+    {
+        Tuple<Form, string> options = Start(), help = Start("help");
+        Assert.IsType<Options>(options.Item1);
+        Assert.Equal("Annuler,OK", options.Item2);
+        Assert.IsType<fenvaRia.Help>(help.Item1);
+        Assert.Equal("Enregistrer un rapport DxDiag", help.Item2);
     }
 
     [Fact]
