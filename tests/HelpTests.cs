@@ -22,12 +22,6 @@ public class HelpTests
     public void HelpShowsSse2OfThisProcessorAndTheGpuVendor()
     {
         bool sse2 = File.ReadAllText("/proc/cpuinfo").Split(' ', '\t', '\n').Contains("sse2");
-        using (Help help = OpenHelp("PCI\\VEN_10DE&DEV_1C03"))
-        {
-            Label check = OptionsTests.Find<Label>(help, "labelSSE2Check");
-            Assert.Equal(sse2 ? "Yes" : "No", check.Text);
-            Assert.Equal(sse2 ? Color.Green : Color.Red, check.ForeColor);
-        }
         foreach (var gpu in new[] {
             new { Id = "PCI\\VEN_10DE&DEV_1C03", Vendor = "NVIDIA", Color = Color.Green, Link = "Download the latest drivers" },
             new { Id = "PCI\\VEN_1002&DEV_67DF", Vendor = "ATI/AMD", Color = Color.Green, Link = "Download the latest drivers" },
@@ -35,6 +29,9 @@ public class HelpTests
         {
             using (Help help = OpenHelp(gpu.Id))
             {
+                Label sse2Check = OptionsTests.Find<Label>(help, "labelSSE2Check");
+                Assert.Equal(sse2 ? "Yes" : "No", sse2Check.Text);
+                Assert.Equal(sse2 ? Color.Green : Color.Red, sse2Check.ForeColor);
                 Label check = OptionsTests.Find<Label>(help, "labelGPUCheck");
                 Assert.Equal(gpu.Vendor, check.Text);
                 Assert.Equal(gpu.Color, check.ForeColor);
