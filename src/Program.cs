@@ -14,9 +14,7 @@ namespace fenvaRia
         [STAThread]
         public static void Main(string[] args)
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            LocaleManager lm = new LocaleManager();
-            lm.Read(new StreamReader(Path.Combine(dir, "locale.txt")));
+            LocaleManager lm = ReadLocale();
             int lang = LanguageIndex(lm);
 
             Application.EnableVisualStyles();
@@ -26,8 +24,18 @@ namespace fenvaRia
             }
             else
             {
-                Application.Run(new Options(lm, lang, args.Length > 0 ? args[0] : Path.Combine(dir, "config.cfg")));
+                Application.Run(new Options(lm, lang, args.Length > 0 ? args[0] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config.cfg")));
             }
+        }
+
+        /// <summary>
+        /// The locale table beside the exe.
+        /// </summary>
+        public static LocaleManager ReadLocale()
+        {
+            LocaleManager lm = new LocaleManager();
+            lm.Read(new StreamReader(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "locale.txt")));
+            return lm;
         }
 
         /// <summary>

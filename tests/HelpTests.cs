@@ -14,7 +14,7 @@ public class HelpTests
     static Help OpenHelp(string deviceId)
     {
         Environment.SetEnvironmentVariable("STUB_DISPLAY_DEVICE_ID", deviceId);
-        try { return new Help(OptionsTests.Locale(), 1); }
+        try { return new Help(Program.ReadLocale(), 1); }
         finally { Environment.SetEnvironmentVariable("STUB_DISPLAY_DEVICE_ID", null); }
     }
 

@@ -10,13 +10,6 @@ using Xunit;
 
 public class OptionsTests
 {
-    internal static LocaleManager Locale()
-    {
-        LocaleManager lm = new LocaleManager();
-        lm.Read(new StreamReader(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "locale.txt")));
-        return lm;
-    }
-
     internal static T Find<T>(Form form, string name) where T : Control
     {
         return (T)form.Controls.Find(name, true)[0];
@@ -76,7 +69,7 @@ public class OptionsTests
         Environment.SetEnvironmentVariable("STUB_DISPLAY_MODES", "1920x1080@60:32,1280x720@60:32,1280x720@60:32/1,800x600@60:16");
         try
         {
-            using (Options options = new Options(Locale(), 1, Config("1280", "1.500")))
+            using (Options options = new Options(Program.ReadLocale(), 1, Config("1280", "1.500")))
             {
                 ComboBox resolutions = Find<ComboBox>(options, "resolutionsBox");
                 Assert.Equal(new[] { "1920 x 1080 60Hz", "1280 x 720 60Hz" }, resolutions.Items.Cast<Resolution>().Select(r => r.Name));
@@ -94,7 +87,7 @@ public class OptionsTests
     public void OkWritesTheEightKeysAndCancelWritesNothing()
     {
         string path = Config("1280", "1.500");
-        Options cancelled = new Options(Locale(), 1, path);
+        Options cancelled = new Options(Program.ReadLocale(), 1, path);
         cancelled.Show();
         Find<CheckBox>(cancelled, "checkBoxShadow").Checked = true;
         Find<Button>(cancelled, "buttonCancel").PerformClick();
@@ -104,7 +97,7 @@ public class OptionsTests
         // A comma decimal separator must still be written as '.'
         WithCulture("fr-FR", () =>
         {
-            Options options = new Options(Locale(), 2, path);
+            Options options = new Options(Program.ReadLocale(), 2, path);
             options.Show();
             Find<CheckBox>(options, "checkBoxFullscreen").Checked = true;
             Find<Button>(options, "buttonOK").PerformClick();
@@ -119,7 +112,7 @@ public class OptionsTests
     [Fact]
     public void LanguageFallsBackToEnglishAndMissingKeysReadErr()
     {
-        LocaleManager lm = Locale();
+        LocaleManager lm = Program.ReadLocale();
         WithCulture("fr-FR", () => Assert.Equal(2, Program.LanguageIndex(lm)));
         WithCulture("de-DE", () => Assert.Equal(1, Program.LanguageIndex(lm)));
         WithCulture("ja-JP", () => Assert.Equal(1, Program.LanguageIndex(lm)));
@@ -129,6 +122,6 @@ public class OptionsTests
     [Fact]
     public void MalformedValueThrows()
     {
-        Assert.Throws<FormatException>(() => new Options(Locale(), 1, Config("wide", "1.000")));
+        Assert.Throws<FormatException>(() => new Options(Program.ReadLocale(), 1, Config("wide", "1.000")));
     }
 }
