@@ -90,8 +90,12 @@ namespace fenvaRia
 
         private void linkLabelGPUDriver_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            // LinkData is set only in the NVIDIA and AMD branches of the constructor.
-            Process.Start(e.Link.LinkData as string);
+            // LinkData is set only in the NVIDIA and AMD branches of the constructor; other vendors
+            // have no driver page to open.
+            if (e.Link.LinkData != null)
+            {
+                Process.Start(e.Link.LinkData as string);
+            }
         }
 
         private void buttonDiag_Click(object sender, EventArgs e)

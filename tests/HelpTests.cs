@@ -47,11 +47,15 @@ public class HelpTests
         Environment.SetEnvironmentVariable("STUB_BROWSER_LOG", log);
         try
         {
-            using (Help help = OpenHelp("PCI\\VEN_1002&DEV_67DF"))
+            // An unknown vendor has no page: the click opens nothing and throws nothing.
+            foreach (string id in new[] { "PCI\\VEN_8086&DEV_1912", "PCI\\VEN_1002&DEV_67DF" })
             {
-                LinkLabel link = OptionsTests.Find<LinkLabel>(help, "linkLabelGPUDriver");
-                typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+                using (Help help = OpenHelp(id))
+                {
+                    LinkLabel link = OptionsTests.Find<LinkLabel>(help, "linkLabelGPUDriver");
+                    typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+                }
             }
             for (int wait = 0; wait < 100 && new FileInfo(log).Length == 0; wait++)
             {
