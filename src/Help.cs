@@ -17,8 +17,7 @@ namespace fenvaRia
             m_langIndex = currentLanguageIndex;
             InitializeComponent();
 
-            // 10 = PF_XMMI64_INSTRUCTIONS_AVAILABLE (SSE2)
-            if (kernel32.IsProcessorFeaturePresent(10u))
+            if (kernel32.IsProcessorFeaturePresent(kernel32.PF_XMMI64_INSTRUCTIONS_AVAILABLE))
             {
                 labelSSE2Check.ForeColor = Color.Green;
                 labelSSE2Check.Text = getLoca("YES");
