@@ -8,12 +8,12 @@ namespace fenvaRia
 {
     public partial class Help : System.Windows.Forms.Form
     {
-        private LocaleManager m_localManager;
+        private LocaleManager m_localeManager;
         private int m_langIndex;
 
         public Help(LocaleManager lm, int currentLanguageIndex)
         {
-            m_localManager = lm;
+            m_localeManager = lm;
             m_langIndex = currentLanguageIndex;
             InitializeComponent();
 
@@ -121,7 +121,7 @@ namespace fenvaRia
 
         private string getLoca(string key)
         {
-            return m_localManager.GetLoca(m_langIndex, m_localManager.GetLocaIndex(key));
+            return m_localeManager.GetLoca(m_langIndex, m_localeManager.GetLocaIndex(key));
         }
     }
 }

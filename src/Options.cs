@@ -8,13 +8,13 @@ namespace fenvaRia
 {
     public partial class Options : System.Windows.Forms.Form
     {
-        private LocaleManager m_localManager;
+        private LocaleManager m_localeManager;
         private int m_langIndex;
         private string confFile = "";
 
         public Options(LocaleManager lm, int currentLanguageIndex, string _confFile)
         {
-            m_localManager = lm;
+            m_localeManager = lm;
             m_langIndex = currentLanguageIndex;
             InitializeComponent();
             confFile = _confFile;
@@ -186,7 +186,7 @@ namespace fenvaRia
 
         private string getLoca(string key)
         {
-            return m_localManager.GetLoca(m_langIndex, m_localManager.GetLocaIndex(key));
+            return m_localeManager.GetLoca(m_langIndex, m_localeManager.GetLocaIndex(key));
         }
     }
 }
